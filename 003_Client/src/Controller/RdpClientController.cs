@@ -82,7 +82,7 @@ namespace Client.Controller
 
 
             //发送一个连接远程桌面请求消息//服务器急返回RDP的ConnectionString
-            var mb = new MessageBase(); mb.Type = MessageType.Rdp_StartRequest;
+            var mb = new MessageBase(); mb.Type = MessageType.ScreenDeskTopMessage;
             bf.Serialize(_ns, mb);
 
             // The server must send the connection string first and the screen size second; the
@@ -113,6 +113,7 @@ namespace Client.Controller
             {
                 ScreenHelper.ScreenChange(_firstScreenSize.Width, _firstScreenSize.Height);
             }
+            client_Close?.Invoke();
         }
 
 

@@ -6,9 +6,8 @@ using System;
 using System.Drawing;
 using System.Net.Sockets;
 using RDPCOMAPILib;
-using AllCommon.DAL;
 using System.Runtime.Serialization.Formatters.Binary;
-using ClientUIControlForWpf;
+using Client.Common.Windows;
 using System.Windows.Forms;
 
 namespace Client.Controller
@@ -55,7 +54,7 @@ namespace Client.Controller
                 _ns = _tcpClinet.GetStream();
 
                 //发送一个连接认请求消息
-                var mb = new MessageBase(); mb.Type = MessageType.ScreenProject_StartRequest;
+                var mb = new MessageBase(); mb.Type = MessageType.ScreenProjectionNewMessage;
                 bf.Serialize(_ns, mb);
             }
             catch (Exception ex)

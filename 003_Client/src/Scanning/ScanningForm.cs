@@ -59,7 +59,7 @@ namespace Client.Scanning
             }
             catch (Exception ex)
             {
-                AllCommon.LogHelper.WriteLog(typeof(Photo), ex.Message.ToString());
+                AllCommon.LogHelper.WriteLog(typeof(ScanningForm), ex.Message.ToString());
             }
         }
 

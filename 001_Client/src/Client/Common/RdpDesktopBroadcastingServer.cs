@@ -25,6 +25,13 @@ namespace Client.Common
         public event Action _rdp_OnDisconnected;
         #endregion
 
+        public RdpDesktopBroadcastingServer()
+        {
+            _rdpSession = new RDPSession();
+            _rdpSession.OnAttendeeConnected += RdpSessionOnOnAttendeeConnected;
+            _rdpSession.OnAttendeeDisconnected += RdpSessionOnOnAttendeeDisconnected;
+        }
+
         public void _rdp_Start()
         {
             try

@@ -4,4 +4,11 @@ namespace ClientUIControlForWpf.DrawTool
     /// Parameterless callback delegate declared for the drawing window.
     /// </summary>
     public delegate void Rpain();
+
+    /// <summary>
+    /// 绘图窗口
+    /// </summary>
+    public class DrawWindow : System.Windows.Window
+    {
+    }
 }
