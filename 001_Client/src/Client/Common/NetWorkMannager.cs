@@ -42,6 +42,7 @@ namespace Client.Common
                 }
 
                 _histroyLocalIp = localIp;
+                Thread.Sleep(1000);
             }
         }
 
