@@ -8,4 +8,5 @@ if ! dpkg -s mono-devel xvfb xauth libgdiplus >/dev/null 2>&1; then
     $sudo apt-get update
     DEBIAN_FRONTEND=noninteractive $sudo apt-get install -y mono-devel xvfb xauth libgdiplus
 fi
-xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test Client.sln
+dotnet build Client.sln
+xvfb-run -a -s "-screen 0 1280x1024x24" dotnet test Client.sln --no-build
