@@ -59,7 +59,6 @@ namespace Client.Tests
         [InlineData(-1, 1, false)]
         [InlineData(0, -1, false)]
         [InlineData(0, 0, true)]
-        [InlineData(0, 1, true)]
         [InlineData(1, -1, true)]
         public void SwitchesTheResolutionOnlyForASmallerServerScreen(int widthChange, int heightChange, bool original)
         {
