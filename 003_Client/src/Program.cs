@@ -85,7 +85,15 @@ namespace Client
                 return 0;
             }
             var projection = new ScreenProjectionNew();
-            projection.Start();
+            try
+            {
+                projection.Start();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("投屏失败：" + ex.Message);
+                return 1;
+            }
             Console.WriteLine("正在投屏，按 Ctrl+C 结束");
             Application.Run();
             projection.rdp_server_disconnection(null, EventArgs.Empty);

@@ -38,6 +38,8 @@ namespace Client.Tests
             Assert.DoesNotContain("123456", File.ReadAllText("Config/users.bin"));
             UserInfoConfig user = Login.ReadUserInfoConfig();
             Assert.Equal(("teacher01", "123456", true), (user.username, user.password, user.isRememberpassword));
+            Login.SaveUserInfo("student01", "654321");
+            Assert.Equal("student01", Login.ReadUserInfoConfig().username);
             Login.ClearUserInfo();
             Assert.False(File.Exists("Config/users.bin"));
         }

@@ -260,30 +260,32 @@ public class LoginController
         {
             if (!File.Exists("Config/users.bin"))
                 return null;
-            StreamReader sr = new StreamReader(File.OpenRead("Config/users.bin"));
-            UserInfoConfig uf = new UserInfoConfig();
-            while (!sr.EndOfStream)
+            using (StreamReader sr = new StreamReader(File.OpenRead("Config/users.bin")))
             {
-                // Splitting on ':' keeps only kv[1]; Base64 never contains ':', so the password
-                // field survives, but an account name containing ':' would be cut short.
-                var kv = sr.ReadLine().Split(':');
-
-                switch (kv[0])
+                UserInfoConfig uf = new UserInfoConfig();
+                while (!sr.EndOfStream)
                 {
-                    case "account":
-                        uf.username = kv[1];
-                        break;
-                    case "password":
-                        uf.password = UnprotectPassword(kv[1]);
-                        break;
-                    case "isRememberpassword":
-                        // Boolean.Parse throws on a bad value; the catch below then makes the
-                        // whole read return null.
-                        uf.isRememberpassword = Boolean.Parse(kv[1]);
-                        break;
+                    // Splitting on ':' keeps only kv[1]; Base64 never contains ':', so the password
+                    // field survives, but an account name containing ':' would be cut short.
+                    var kv = sr.ReadLine().Split(':');
+
+                    switch (kv[0])
+                    {
+                        case "account":
+                            uf.username = kv[1];
+                            break;
+                        case "password":
+                            uf.password = UnprotectPassword(kv[1]);
+                            break;
+                        case "isRememberpassword":
+                            // Boolean.Parse throws on a bad value; the catch below then makes the
+                            // whole read return null.
+                            uf.isRememberpassword = Boolean.Parse(kv[1]);
+                            break;
+                    }
                 }
+                return uf;
             }
-            return uf;
         }
         catch (Exception ex)
         {

@@ -87,8 +87,16 @@ namespace Client.Controller
 
             // The server must send the connection string first and the screen size second; the
             // read order here depends on that.
-            rdpConnectionString = bf.Deserialize(_ns).ToString();
-            serverScreenSize = bf.Deserialize(_ns).ToString();
+            try
+            {
+                rdpConnectionString = bf.Deserialize(_ns).ToString();
+                serverScreenSize = bf.Deserialize(_ns).ToString();
+            }
+            catch
+            {
+                client_Close?.Invoke();
+                throw;
+            }
             StartRdpClient();
         }
         void StartRdpClient()

@@ -32,7 +32,7 @@ namespace Client.Controller
         }
         /// <summary>
         /// The order matters: the server reads the start request, then the connection string, then
-        /// the screen size from one stream.
+        /// the screen size from one stream. Throws, before sharing starts, when the server can't be reached.
         /// </summary>
         public void Start()
         {
@@ -60,6 +60,7 @@ namespace Client.Controller
             catch (Exception ex)
             {
                 LogHelper.WriteLog(typeof(ScreenProjectionNew), ex.Message.ToString());
+                throw;
             }
         }
 
@@ -76,8 +77,6 @@ namespace Client.Controller
 
                 rdp_server_connectedstring = rdp_Server._rdp_ConnectionString;
 
-                // If connecting failed above, _ns is null and this throws, and the exception is
-                // only logged.
                 bf.Serialize(_ns, rdp_server_connectedstring);
             }
             catch (Exception ex)
