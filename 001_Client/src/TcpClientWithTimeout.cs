@@ -9,6 +9,7 @@ public class TcpClientWithTimeout
     protected int _timeout_milliseconds;
     protected TcpClient connection;
     protected bool connected;
+    protected bool timedout;
 
     public TcpClientWithTimeout(string hostname, int port, int timeout_milliseconds)
     {
@@ -26,6 +27,7 @@ public class TcpClientWithTimeout
         thread.Start();
         // wait for either a successful connection or a timeout
         thread.Join(_timeout_milliseconds);
+        lock (this) timedout = !connected;
 
         if (connected == true)
         {
@@ -43,7 +45,14 @@ public class TcpClientWithTimeout
         try
         {
             connection = new TcpClient(_hostname, _port);
-            connected = true;
+            lock (this)
+            {
+                // a connection made after Connect has timed out and returned null is closed here
+                if (timedout)
+                    connection.Close();
+                else
+                    connected = true;
+            }
         }
         catch (Exception exp)
         {

@@ -21,7 +21,7 @@ namespace Client.Common
         public static extern int GetCurrentThreadId();
         public enum WH_Codes : int
         {
-            WH_MOUSE_LL = 7
+            WH_MOUSE_LL = 14
         }
         public enum WM_MOUSE : int
         {
@@ -113,7 +113,7 @@ namespace Client.Common
             if (m_pMouseHook == IntPtr.Zero)
             {
                 MouseHookProcedure = new HookProc(MouseHookProc);
-                m_pMouseHook = SetWindowsHookEx(MouseHook.WH_Codes.WH_MOUSE_LL, MouseHookProcedure, IntPtr.Zero, MouseHook.GetCurrentThreadId());
+                m_pMouseHook = SetWindowsHookEx(MouseHook.WH_Codes.WH_MOUSE_LL, MouseHookProcedure, IntPtr.Zero, 0);
                 if (m_pMouseHook == (IntPtr)0)
                 {
                     UnInstallHook();
