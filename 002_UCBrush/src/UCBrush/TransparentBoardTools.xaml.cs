@@ -197,7 +197,7 @@ namespace UCBrush
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message.ToString());
+                MessageBox.Show("操作失败：" + ex.Message);
             }
         }
         /// <summary>
