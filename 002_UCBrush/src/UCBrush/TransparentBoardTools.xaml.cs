@@ -391,7 +391,15 @@ namespace UCBrush
             arg.AnyData = Path.Combine(drawDirPath, drawFilePath);
             if (Re != null)//保存图片
             {
-                Re(arg);
+                try
+                {
+                    Re(arg);
+                }
+                finally
+                {
+                    // Shown again even when the subscriber fails to save.
+                    this.Show();
+                }
             }
             // Set as soon as the command has been raised, whether or not any subscriber wrote a
             // file.
