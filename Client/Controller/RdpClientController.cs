@@ -3,6 +3,7 @@ using AllCommon.Helper;
 using Client.Common;
 using Client.Controller;
 using Model;
+using Model.Conifg;
 using Model.Eume;
 using System;
 using System.Diagnostics;
@@ -70,9 +71,9 @@ namespace Client.Controller
            
             //tcpclient 客户端连接成功
             _tcpClient = new TcpClient();
-            // Uses the same server port 42222 as screen sharing; the request type in the message
+            // Uses the same server port as screen sharing; the request type in the message
             // tells the two apart.
-            _tcpClient.Connect(DomainHelper.ServerIp, 42222);
+            _tcpClient.Connect(DomainHelper.ServerIp, Contract.Main_Port);
 
             _ns = _tcpClient.GetStream();
             bf = new BinaryFormatter();

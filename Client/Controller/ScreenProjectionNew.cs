@@ -1,5 +1,6 @@
 using AllCommon;
 using Model;
+using Model.Conifg;
 using Model.Eume;
 using Client.Common;
 using System;
@@ -50,7 +51,7 @@ namespace Client.Controller
             try
             {
                 _tcpClinet = new TcpClient();
-                _tcpClinet.Connect(DomainHelper.ServerIp, 42222);
+                _tcpClinet.Connect(DomainHelper.ServerIp, Contract.Main_Port);
                 _ns = _tcpClinet.GetStream();
 
                 //发送一个连接认请求消息
