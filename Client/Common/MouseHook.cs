@@ -66,20 +66,20 @@ namespace Client.Common
                 short mouseDelta = 0;
                 switch (wParam)
                 {
-                    case 0x0201:
+                    case (int)WM_MOUSE.WM_LBUTTONDOWN:
                         button = MouseButtons.Left;
                         break;//左键按下
-                    case 0x0204:
+                    case (int)WM_MOUSE.WM_RBUTTONDOWN:
                         button = MouseButtons.Right;
                         break;//右键按下
-                    case 0x020A:
+                    case (int)WM_MOUSE.WM_MOUSEWHEEL:
                         mouseDelta = (short)((MyMouseHookStruct.MouseData >> 16) & 0xffff);
 
                         break;
                 }
                 int clickCount = 0;
                 if (button != MouseButtons.None)
-                    if (wParam == 0x0203 || wParam == 0x0206) clickCount = 2;
+                    if (wParam == (int)WM_MOUSE.WM_LBUTTONDBLCLK || wParam == (int)WM_MOUSE.WM_RBUTTONDBLCLK) clickCount = 2;
                     else clickCount = 1;
 
                 MouseEventArgs e = new MouseEventArgs(
@@ -89,17 +89,17 @@ namespace Client.Common
                                                       MyMouseHookStruct.Point.Y,
                                                       mouseDelta);
 
-                if (wParam == 0x201)
+                if (wParam == (int)WM_MOUSE.WM_LBUTTONDOWN)
                     this.OnMouseLeftDown?.Invoke(this, e);//捕获左键按下消息
-                else if (wParam == 0x0202)
+                else if (wParam == (int)WM_MOUSE.WM_LBUTTONUP)
                     this.OnMouseLeftUp?.Invoke(this, e);//捕获左键放开消息
 
-                if (wParam == 0x0204)
+                if (wParam == (int)WM_MOUSE.WM_RBUTTONDOWN)
                     this.OnMouseRigthDown?.Invoke(this, e);
-                else if (wParam == 0x0205)
+                else if (wParam == (int)WM_MOUSE.WM_RBUTTONUP)
                     this.OnMouseRigthUp?.Invoke(this, e);
 
-                if (wParam == 0x200)
+                if (wParam == (int)WM_MOUSE.WM_MOUSEMOVE)
                     this.OnMouseMove?.Invoke(this, e);
             }
             return CallNextHookEx(m_pMouseHook, nCode, wParam, lParam);
@@ -114,7 +114,7 @@ namespace Client.Common
             {
                 MouseHookProcedure = new HookProc(MouseHookProc);
                 m_pMouseHook = SetWindowsHookEx(MouseHook.WH_Codes.WH_MOUSE_LL, MouseHookProcedure, IntPtr.Zero, 0);
-                if (m_pMouseHook == (IntPtr)0)
+                if (m_pMouseHook == IntPtr.Zero)
                 {
                     UnInstallHook();
                     return false;
