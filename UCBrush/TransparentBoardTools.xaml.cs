@@ -389,22 +389,21 @@ namespace UCBrush
             string drawFilePath = "画笔_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".png";
             // The subscriber receives the full target path in AnyData and writes the image there.
             arg.AnyData = Path.Combine(drawDirPath, drawFilePath);
-            if (Re != null)//保存图片
+            try
             {
-                try
+                if (Re != null)//保存图片
                 {
                     Re(arg);
                 }
-                finally
-                {
-                    // Shown again even when the subscriber fails to save.
-                    this.Show();
-                }
+                // Set as soon as the command has been raised, whether or not any subscriber wrote
+                // a file.
+                isSaved = true;
             }
-            // Set as soon as the command has been raised, whether or not any subscriber wrote a
-            // file.
-            isSaved = true;
-            this.Show();
+            finally
+            {
+                // Shown again even when the subscriber fails to save.
+                this.Show();
+            }
         }
         /// <summary>
         /// 设置手势操作
