@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Threading;
 using AllCommon;
 
@@ -51,7 +52,7 @@ namespace Client.Common
         {
             foreach (IPAddress ip in Dns.GetHostAddresses(Dns.GetHostName()))
             {
-                if (ip.AddressFamily.ToString() == "InterNetwork")
+                if (ip.AddressFamily == AddressFamily.InterNetwork)
                 {
                     return ip;
                 }

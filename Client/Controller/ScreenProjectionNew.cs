@@ -132,7 +132,7 @@ namespace Client.Controller
         {
             // Shown only once a viewer connects, and never from Start itself.
             screen_Project.Show();
-            LogHelper.WriteLog(typeof(ScreenProjectionNew), $"投屏功能连接成功");
+            LogHelper.WriteLog(typeof(ScreenProjectionNew), "投屏功能连接成功");
         }
         void Rdp_OnDisconnected()
         {

@@ -58,8 +58,8 @@ namespace UCBrush.BaseClass
 
                 return new Size()
                 {
-                    Width = (int)(screenWidth),
-                    Height = (int)(screenHeight),
+                    Width = (int)screenWidth,
+                    Height = (int)screenHeight,
                 };
             }
         }
